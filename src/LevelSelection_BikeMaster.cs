@@ -95,6 +95,8 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 	public void StoreLevlsunlock()
 	{
 		print ("unlock levels..");
+		if (AdManager.instance)
+			AdManager.instance.BuyItem(AdManager.ItemType.Level, true);
 	}
 	//Upgrade to full version
 	public static void unlockalllevels(){
@@ -119,9 +121,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 	public  void AssignLocks()
 	{
         totallevels = LevelsParent.transform.childCount;
-		// Only the first world's unlocked count is read here and below, even when the second world
-		// is selected.
-		unlokedlevelcount = PlayerPrefManager.getIntVal (PlayerPrefManager.levels_Wa_Unlocked, 1);
+		unlokedlevelcount = PlayerPrefManager.getIntVal (SelectWorld_BM.selectedWorld == 2 ? PlayerPrefManager.levels_Wb_Unlocked : PlayerPrefManager.levels_Wa_Unlocked, 1);
 		print (unlokedlevelcount + ".." + totallevels);
 		for (int i = 0; i <totallevels; i++) 
 		{
@@ -135,7 +135,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
                 if (LevelnumberObj.name == "Lock")
                 {
                     // Tile i is level i+1, so with 3 levels unlocked, tiles 0 to 2 have no lock.
-                    if (i < PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1))
+                    if (i < unlokedlevelcount)
                     {
                         LevelnumberObj.GetComponent<Image>().enabled=false;	                       
                     }
@@ -150,7 +150,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 
 						 // The flag marks a finished level: with 3 unlocked, only tiles 0 and 1
 						 // show a flag, because the last unlocked level is not yet complete.
-						 if (i+1 < PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1))
+						 if (i+1 < unlokedlevelcount)
 	                   {
 	                          LevelnumberObj.GetComponent<Image>().enabled=true;
 	                   }
@@ -187,7 +187,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 	{
         // A level at or below the unlocked count starts straight away; any higher level goes to
         // the purchase flow.
-        if (PlayerPrefManager.getIntVal(PlayerPrefManager.levels_Wa_Unlocked, 1)>=index)
+        if (PlayerPrefManager.getIntVal(SelectWorld_BM.selectedWorld == 2 ? PlayerPrefManager.levels_Wb_Unlocked : PlayerPrefManager.levels_Wa_Unlocked, 1)>=index)
         {
             Close();
             SelectedLevel = index;

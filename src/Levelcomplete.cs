@@ -155,6 +155,7 @@ public class Levelcomplete : MonoBehaviour {
 	
 	void adddelay()
 	{
+		nowclick = true;
 	}
 	
 	void Update()
@@ -164,6 +165,12 @@ public class Levelcomplete : MonoBehaviour {
 	}
 	void clickcontrol(Vector2 pos)
 	{
+		if (nowclick && Input.GetMouseButtonDown (0)) {
+			if (GameObject.Find ("Next").GetComponent<GUITexture> ().HitTest (pos))
+				Leveleditretry ();
+			else if (GameObject.Find ("Levelreplay").GetComponent<GUITexture> ().HitTest (pos))
+				Leveleditreplay ();
+		}
 	}
 	
 	

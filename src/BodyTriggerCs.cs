@@ -1,0 +1,3 @@
+public class BodyTriggerCs {
+	public static bool EditorlevelComplete;
+}

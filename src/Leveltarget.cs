@@ -1,0 +1,4 @@
+public class Leveltarget {
+	public static int roundedRestSeconds;
+	public static bool isreset;
+}

@@ -1,0 +1,3 @@
+public class Menu {
+	public static int lvldistance;
+}

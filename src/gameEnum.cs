@@ -1,0 +1,3 @@
+public class gameEnum {
+	public const string Earnedcash = "Earnedcash";
+}

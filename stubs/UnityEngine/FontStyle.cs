@@ -1,0 +1,7 @@
+// Unity engine stand-in: FontStyle.
+namespace UnityEngine;
+
+public enum FontStyle {
+	Normal,
+	Bold
+}

@@ -1,0 +1,6 @@
+// Unity engine stand-in: GUIStyleState.
+namespace UnityEngine;
+
+public class GUIStyleState {
+	public Color textColor;
+}

@@ -1,0 +1,16 @@
+// Unity engine stand-in: Physics; a ray hits the first active collider whose box holds its x, y.
+namespace UnityEngine;
+
+public class Physics {
+	public static bool Raycast (Ray ray, out RaycastHit hitInfo) {
+		hitInfo = new RaycastHit ();
+		foreach (GameObject g in GameObject.all) {
+			Vector3 offset = ray.origin - g.transform.position, size = g.transform.localScale;
+			if (g.activeInHierarchy && g.GetComponent<Collider> () && Mathf.Abs (offset.x) <= size.x / 2 && Mathf.Abs (offset.y) <= size.y / 2) {
+				hitInfo.collider = g.GetComponent<Collider> ();
+				return true;
+			}
+		}
+		return false;
+	}
+}
