@@ -68,7 +68,6 @@ public class GameObject : Object {
 				copy.components.Add (c.CopyTo (copy));
 		foreach (Transform child in transform)
 			child.gameObject.Clone ().transform.parent = copy.transform;
-		copy.Refresh ();
 		return copy;
 	}
 	internal void Unload () {

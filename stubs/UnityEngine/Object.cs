@@ -20,6 +20,7 @@ public class Object {
 	public static T Instantiate<T> (T original) where T : Object {
 		GameObject copy = (original as GameObject).Clone ();
 		copy.name += "(Clone)";
+		copy.Refresh ();
 		return copy as T;
 	}
 	public static void Destroy (Object o) {
