@@ -20,8 +20,8 @@ public class Levelfail : MonoBehaviour {
 		Bg.SetActive (false);
 		Invoke ("adddelay", 1f);
 		Invoke ("Enablebg", 0.5f);
-		// A new AudioSource is added every time the screen is enabled.
-		base.gameObject.AddComponent<AudioSource>();
+		if (!base.GetComponent<AudioSource>())
+			base.gameObject.AddComponent<AudioSource>();
 		base.GetComponent<AudioSource>().Play();
 		pauseBtn.SetActive (false);
 		retryReady = false;
