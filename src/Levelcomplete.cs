@@ -209,7 +209,7 @@ public class Levelcomplete : MonoBehaviour {
 		
 		
 		  Destroy (GameObject.Find ("Levelcompleteobj").GetComponent<Levelcomplete> ());
-		(GameObject.Find ("Camera").GetComponent<MainView> () as MainView).EditMode ();//show controls and build controls
+		GameObject.Find ("Camera").GetComponent<MainView> ().EditMode ();//show controls and build controls
 		
 		foreach (Transform CoinsTransform in GameObject.Find ("Playarecontrols").transform) {
 			

@@ -19,10 +19,10 @@ public class LevelsManager : MonoBehaviour {
 		// Even levels get the second theme and the first skybox; odd levels get the first theme
 		// and keep the scene's skybox.
 		if (LevelSelection_BikeMaster.SelectedLevel % 2 == 0) {
-									GameObject gob2 = Instantiate (Themes [1]);
+									Instantiate (Themes [1]);
 								RenderSettings.skybox = WorldSky [0];
 						} else {
-									GameObject gob1 = Instantiate (Themes [0]);
+									Instantiate (Themes [0]);
 						}
        
 	}
@@ -41,7 +41,6 @@ public class LevelsManager : MonoBehaviour {
 
 	public static string GetThemeFrmLvl(int lvl)
 	{
-		string themeName=string.Empty;
-		return themeName;
+		return string.Empty;
 	}
 }
