@@ -103,7 +103,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 		PlayerPrefManager.setIntVal (PlayerPrefManager.levels_Wa_Unlocked, 15);
 		PlayerPrefManager.setIntVal (PlayerPrefManager.levels_Wb_Unlocked, 15);
 		if(mee)
-			mee.objectsType1[2].gameObject.SetActive(false);
+			mee.objectsType1[2].SetActive(false);
 		if (LevelButtonsCreator_BM.mee)
 			LevelButtonsCreator_BM.mee.RefreshTiles ();
 		if (mee)
@@ -127,7 +127,7 @@ public class LevelSelection_BikeMaster : MonoBehaviour {
 		{
             for (int j = 0; j <LevelsParent.transform.GetChild(i).childCount; j++)
             {
-                LevelnumberObj = LevelsParent.transform.GetChild(i).gameObject.transform.GetChild(j).gameObject;
+                LevelnumberObj = LevelsParent.transform.GetChild(i).GetChild(j).gameObject;
                 if (LevelnumberObj.name == "Text")
                     LevelnumberObj.GetComponent<Text>().text = ""+(i + 1);
                 

@@ -20,9 +20,9 @@ public class Levelfail : MonoBehaviour {
 		Bg.SetActive (false);
 		Invoke ("adddelay", 1f);
 		Invoke ("Enablebg", 0.5f);
-		if (!base.GetComponent<AudioSource>())
-			base.gameObject.AddComponent<AudioSource>();
-		base.GetComponent<AudioSource>().Play();
+		if (!GetComponent<AudioSource>())
+			gameObject.AddComponent<AudioSource>();
+		GetComponent<AudioSource>().Play();
 		pauseBtn.SetActive (false);
 		retryReady = false;
 		Invoke ("MakeretryReadyTrue", 1f);

@@ -8,7 +8,6 @@ public class GameObject : Object {
 	internal List<Component> components = new List<Component> ();
 	internal bool kept;
 	public Transform transform;
-	public GameObject gameObject => this;
 	public bool activeSelf { get; private set; } = true;
 	public bool activeInHierarchy => activeSelf && (!transform.parent || transform.parent.gameObject.activeInHierarchy);
 
